@@ -14,12 +14,12 @@ namespace AutoMate.Tests {
                 .Where(p => p.PropertyType == typeof(string))
                 .ToList();
             Assert.NotEmpty(messages);
-            foreach (var message in messages) {
-                var text = (string)message.GetValue(null);
-                Assert.False(string.IsNullOrEmpty(text), message.Name + " has no text");
-                Assert.Equal(InterpreterResources.ResourceManager.GetString(message.Name), text);
+            var texts = messages.Select(p => (string)p.GetValue(null)).ToList();
+            for (var i = 0; i < messages.Count; i++) {
+                Assert.False(string.IsNullOrEmpty(texts[i]), messages[i].Name + " has no text");
+                Assert.Equal(InterpreterResources.ResourceManager.GetString(messages[i].Name), texts[i]);
             }
-            Assert.Equal(messages.Count, messages.Select(p => p.GetValue(null)).Distinct().Count());
+            Assert.Equal(texts.Count, texts.Distinct().Count());
         }
 
         [Fact]
